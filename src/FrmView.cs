@@ -104,7 +104,10 @@ namespace MonitorCore
 
         private void FrmView_Shown(object sender, EventArgs e)
         {
-            Text = "Monitor: " + m_ScreenCapturer.ActiveScreenName + " | Press N to switch between monitors";
+            if(m_ScreenCapturer != null)
+            {
+                Text = "Monitor: " + m_ScreenCapturer.ActiveScreenName + " | Press N to switch between monitors";
+            }
         }
 
         private void FrmView_KeyDown(object sender, KeyEventArgs e)

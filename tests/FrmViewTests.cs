@@ -66,6 +66,12 @@ namespace MonitorCore.Tests
                 Assert.Equal(new Size(640, 400), view.Size);
                 Assert.Equal(string.Format(Title, 0), view.Text);
             }
+
+            // The setter accepts null, so a view without a capturer must show too.
+            using(var view = Start(null))
+            {
+                Assert.Equal("ShowForm", view.Text);
+            }
         }
 
         [Fact]
