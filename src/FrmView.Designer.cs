@@ -57,7 +57,7 @@ namespace MonitorCore
             this.Text = "ShowForm";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmView_FormClosing);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FrmView_FormClosed);
-            this.Load += new System.EventHandler(this.ShowForm_Load);
+            this.Load += new System.EventHandler(this.FrmView_Load);
             this.Shown += new System.EventHandler(this.FrmView_Shown);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FrmView_KeyDown);
             ((System.ComponentModel.ISupportInitialize)(this.pixelBox)).EndInit();

@@ -73,7 +73,7 @@ namespace MonitorCore
             Text = "Monitor: " + e.Value + " | Press N to switch between monitors";
         }
 
-        private void ShowForm_Load(object sender, EventArgs e)
+        private void FrmView_Load(object sender, EventArgs e)
         {
             // A 30 ms interval gives about 33 captures a second.
             m_Timer.Interval = 30;
