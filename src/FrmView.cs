@@ -54,7 +54,7 @@ namespace MonitorCore
                 // size stays 0x0.
                 initialSize.Width = screenSize.Width / 2;
 
-                initialSize.Height = m_ScreenCapturer.ActiveScreen.Bounds.Size.Height / 2;
+                initialSize.Height = screenSize.Height / 2;
             }            
 
             return initialSize;
