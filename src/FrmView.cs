@@ -11,7 +11,7 @@ namespace MonitorCore
             InitializeComponent();
         }
 
-        #region Fields (3) 
+        #region Fields (2) 
 
         private ScreenCapturer m_ScreenCapturer;
         private Timer m_Timer = new Timer();
@@ -40,7 +40,7 @@ namespace MonitorCore
 
         #endregion Properties 
 
-        #region Methods (9) 
+        #region Methods (10) 
 
         private Size CalculateInitialFormSize()
         {
